@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Ordinamento;
 
 namespace Quine_McCluskey
 {
@@ -1023,6 +1024,9 @@ namespace Quine_McCluskey
                         if (!min_gestiti.Contains(termine))
                             //Aggiungiamo alla lista minint gestiti il termine
                             min_gestiti.Add(termine);
+
+                    //Ordiniamo i termini gestiti, così ogni prodotto è scritto in un solo ordine
+                    min_gestiti.Sort(new Confronta_Termini());
 
                     //Iteriamo per gli elementi gestiti
                     foreach (string md in min_gestiti)
