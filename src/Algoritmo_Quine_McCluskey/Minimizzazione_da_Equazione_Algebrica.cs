@@ -390,7 +390,7 @@ namespace Algoritmo_Quine_McCluskey
                         if (car == '~')
                             state = 5;
                         else if (car == '+')
-                            state = 5;
+                            state = 6;
                         else if (car >= 'A' && car <= 'Z')
                             state = 2;
                         else if (car == '(')
@@ -405,9 +405,9 @@ namespace Algoritmo_Quine_McCluskey
                         else if (car == '+')
                             state = 1;
                         else if (car >= 'A' && car <= 'Z')
-                            state = 5;
+                            state = 6;
                         else if (car == '(')
-                            state = 5;
+                            state = 6;
                         else if (car == ')')
                             state = 0;
                         else state = 6;
@@ -484,12 +484,13 @@ namespace Algoritmo_Quine_McCluskey
 
         /// <summary>
         /// A character-level automaton checks SOP syntax and splits it at '+'. State 0 follows a
-        /// letter and is the only accepting state, state 1 follows '~', state 2 follows '+', and
-        /// state 3 is an error. For example, "A~B+C" yields "A~B" and "C".
+        /// letter and is the only accepting state, state 1 follows '~', state 2 follows '+' and is
+        /// also the start, so a leading '+' is an error, and state 3 is an error. For example,
+        /// "A~B+C" yields "A~B" and "C".
         /// </summary>
         private bool ASFD_SOP(string espr, List<string> terms)
         {
-            int state = 0;
+            int state = 2;
             string temp = "";
             string funzione_temp = espr;
             for (int i = 0; i < funzione_temp.Length; i++)

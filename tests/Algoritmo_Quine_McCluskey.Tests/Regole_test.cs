@@ -13,7 +13,7 @@ namespace Algoritmo_Quine_McCluskey.Tests
         {
             using (var f = new Finestra())
             {
-                foreach (var espr in new[] { "A++B", "~+A", "A~" })
+                foreach (var espr in new[] { "A++B", "~+A", "A~", "+A" })
                 {
                     f.Funzione = espr;
                     Assert.Equal(Errata, f.Minimizza());
@@ -28,7 +28,7 @@ namespace Algoritmo_Quine_McCluskey.Tests
             using (var f = new Finestra())
             {
                 f.Trova<CheckBox>("pos_cbox").Checked = true;
-                foreach (var espr in new[] { "A+B", "(A~B)", "(AB)", "()", "(A+B))" })
+                foreach (var espr in new[] { "A+B", "(A~B)", "(AB)", "()", "(A+B))", "(+A)", "(A++B)", "(ABC)", "(A(B)" })
                 {
                     f.Funzione = espr;
                     Assert.Equal(Errata, f.Minimizza());
