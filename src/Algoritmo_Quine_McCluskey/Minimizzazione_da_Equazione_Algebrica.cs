@@ -168,8 +168,7 @@ namespace Algoritmo_Quine_McCluskey
                     if (!corretto_dc)
                     {
                         MessageBox.Show("Le condizioni di indifferenza non sono espresse in forma corretta, pertanto non verranno tenute in considerazione!");
-                        List<int> temp = new List<int>();
-                        quine_mccluskey.dontcare = temp.ToArray();
+                        quine_mccluskey.dontcare = new int[0];
                     }
                     else
                     {
@@ -198,8 +197,7 @@ namespace Algoritmo_Quine_McCluskey
                 }
                 else
                 {
-                    List<int> temp = new List<int>();
-                    quine_mccluskey.dontcare = temp.ToArray();
+                    quine_mccluskey.dontcare = new int[0];
                 }
 
                 // With no minterms the function is constant zero, and the minimizer is not run.
@@ -364,10 +362,9 @@ namespace Algoritmo_Quine_McCluskey
         {
             int state = 0;
             string temp = "";
-            string funzione_temp = espr;
-            for (int i = 0; i < funzione_temp.Length; i++)
+            for (int i = 0; i < espr.Length; i++)
             {
-                char car = funzione_temp[i];
+                char car = espr[i];
                 if (car != '(' && car != ')') {
                     temp += car;
                 }
@@ -492,10 +489,9 @@ namespace Algoritmo_Quine_McCluskey
         {
             int state = 2;
             string temp = "";
-            string funzione_temp = espr;
-            for (int i = 0; i < funzione_temp.Length; i++)
+            for (int i = 0; i < espr.Length; i++)
             {
-                char car = funzione_temp[i];
+                char car = espr[i];
                 if (car != '+')
                 {
                     temp += car;
