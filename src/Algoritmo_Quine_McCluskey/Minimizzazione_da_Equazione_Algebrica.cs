@@ -326,24 +326,24 @@ namespace Algoritmo_Quine_McCluskey
         {
             string funzione_temp = espr;
             int count = 0;
-            int count2 = 0;
+            int fine_sequenza = 0;
             for (int i = 0; i < funzione_temp.Length; ++i)
             {
                 if (funzione_temp[i] == '~')
                 {
-                    count2 = i;
-                    while (count2 < funzione_temp.Length && funzione_temp[count2] == '~')
+                    fine_sequenza = i;
+                    while (fine_sequenza < funzione_temp.Length && funzione_temp[fine_sequenza] == '~')
                     {
                         count++;
-                        ++count2;
+                        ++fine_sequenza;
                     }
                     if (count % 2 == 0)
                     {
-                        funzione_temp = funzione_temp.Remove(i, count2 - i);
+                        funzione_temp = funzione_temp.Remove(i, fine_sequenza - i);
                     }
                     else
                     {
-                        funzione_temp = funzione_temp.Remove(i, count2 - i - 1);
+                        funzione_temp = funzione_temp.Remove(i, fine_sequenza - i - 1);
                     }
                     count = 0;
                 }

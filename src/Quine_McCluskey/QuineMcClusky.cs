@@ -194,7 +194,7 @@ namespace Quine_McCluskey
             //Stringa temporanesa per poter effettuare lo scambio
             string temp;
             //Variabile per contare il numero di 1 della stringa binaria
-            int gruppo_corrente;
+            int gruppo_successivo;
 
             //Iteriamo su tutte le stringhe binarie 
             for (int i = rappresentazioni_binarie.Count - 1; i >= 0; i--)
@@ -203,12 +203,12 @@ namespace Quine_McCluskey
                 for (int j = 1; j <= i; j++)
                 {
                     //Settaimo alla rappresentazione corrente il Conta_Gruppo di rappresentazioni_binarie[j-1]
-                    int rappresentazione_corrente = Conta_Gruppo(rappresentazioni_binarie[j - 1]);
+                    int gruppo_corrente = Conta_Gruppo(rappresentazioni_binarie[j - 1]);
                     //Settaimo alla rappresentazione successiva il Conta_Gruppo di rappresentazioni_binarie[j]
-                    gruppo_corrente = Conta_Gruppo(rappresentazioni_binarie[j]);
+                    gruppo_successivo = Conta_Gruppo(rappresentazioni_binarie[j]);
 
                     //Se la rappresentazione corrente è più grande della successiva effettua uno scambio
-                    if (rappresentazione_corrente > gruppo_corrente)
+                    if (gruppo_corrente > gruppo_successivo)
                     {
                         //Settiamo temp a rappresentazioni_binarie[j-1]
                         temp = rappresentazioni_binarie[j - 1];
